@@ -25,8 +25,7 @@ namespace Synovik.Tests
 			Start();
 			Assert.Empty(Tree.Nodes);
 
-			SeedFolder("映画");
-			Assert.Empty(FilterTableCtrl.Factory().selectAll(2));
+			Assert.Empty(FilterTableCtrl.Factory().selectAll(SeedFolder("映画")));
 			Click("menuMainFile_Update");
 			Tree.Nodes[0].Expand();
 			Assert.Empty(Tree.Nodes[0].Nodes);

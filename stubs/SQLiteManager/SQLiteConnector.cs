@@ -41,11 +41,11 @@ namespace System.Data.SQLiteManager
 			}
 		}
 
-		public int ExecuteNonQuery(string sql, params object[] args)
+		public void ExecuteNonQuery(string sql, params object[] args)
 		{
 			using (SqliteCommand command = CreateCommand(sql, args))
 			{
-				return command.ExecuteNonQuery();
+				command.ExecuteNonQuery();
 			}
 		}
 
