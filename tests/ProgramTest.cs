@@ -53,7 +53,7 @@ namespace Synovik.Tests
 		}
 
 		// Opens the window as Program does, without a message loop of its own.
-		protected MainForm Start()
+		protected void Start()
 		{
 			if (Form != null)
 			{
@@ -61,7 +61,6 @@ namespace Synovik.Tests
 			}
 			Form = new MainForm();
 			Form.Show();
-			return Form;
 		}
 
 		// A database made by the program's own table controllers, holding one folder.
@@ -96,13 +95,11 @@ namespace Synovik.Tests
 		}
 
 		// Expands the folder node and selects the named playlist under it, as a click would.
-		protected TreeNode SelectPlaylist(string folder, string playlist)
+		protected void SelectPlaylist(string folder, string playlist)
 		{
 			TreeNode folderNode = Find(Tree.Nodes, folder);
 			folderNode.Expand();
-			TreeNode node = Find(folderNode.Nodes, playlist);
-			Tree.SelectedNode = node;
-			return node;
+			Tree.SelectedNode = Find(folderNode.Nodes, playlist);
 		}
 
 		protected static TreeNode Find(TreeNodeCollection nodes, string text)
