@@ -423,13 +423,22 @@ namespace Synovik
         {
             string[] iRet = null;
 
-            if (data.Filter.Length == 0)
+            try
             {
-                iRet = Directory.GetFiles(data.Folder, "*", SearchOption.AllDirectories);
+                if (data.Filter.Length == 0)
+                {
+                    iRet = Directory.GetFiles(data.Folder, "*", SearchOption.AllDirectories);
+                }
+                else
+                {
+                    iRet = Directory.GetFiles(data.Folder, data.Filter, SearchOption.AllDirectories);
+                }
             }
-            else
+            catch (Exception ex) when (ex is IOException || ex is UnauthorizedAccessException)
             {
-                iRet = Directory.GetFiles(data.Folder, data.Filter, SearchOption.AllDirectories);
+                // フォルダが無い・読めないときは空の一覧
+                MessageBox.Show(ex.Message, "ファイル一覧取得", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                iRet = new string[0];
             }
             return iRet;
         }

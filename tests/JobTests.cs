@@ -7,6 +7,8 @@ using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using System.Xml.Linq;
+using Synovik.DBCtrl;
+using Synovik.Data;
 using Xunit;
 
 namespace Synovik.Tests
@@ -86,10 +88,19 @@ namespace Synovik.Tests
 		[Fact]
 		public void ShowPlaylist_ListsTheMatchingFilesInSubdirectoriesToo()
 		{
-			SeedPlaylist(SeedFolder("アニメ"), "avi", "*.avi");
+			int folder = SeedFolder("アニメ");
+			SeedPlaylist(folder, "avi", "*.avi");
+			FilterTableCtrl.Factory().InsertFilter(new FilterTableData { Name = "moved", FolderID = folder, Folder = Video("moved"), Filter = "*.avi" });
 			Start();
 			SelectPlaylist("アニメ", "avi");
 			Assert.Equal(new[] { "a.avi", "b.avi" }, ListedNames());
+
+			// A directory that is gone empties the list after a warning, and the window stays.
+			string warned = null;
+			Answer(box => { warned = box.Text; box.DialogResult = DialogResult.OK; });
+			SelectPlaylist("アニメ", "moved");
+			Assert.Equal("ファイル一覧取得", warned);
+			Assert.Empty(ListedNames());
 		}
 
 		[Fact]
