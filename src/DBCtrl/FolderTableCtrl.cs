@@ -112,14 +112,14 @@ namespace Synovik.DBCtrl
 		/*
 		 * @bref フォルダ名称更新
 		 */
-		public void UpdateFolder(int id, string strFoldr)
+		public void UpdateFolder(int id, string strFolder)
 		{
 			string sqlString;
 
 			sqlString = "update FolderTable set NAME = ? where ID = ?";
 			SQLiteConnector.Connect(this.DB_FILE_PATH);
 			// Placeholder order is NAME first and ID second, matching the argument order.
-			SQLiteConnector.Instance.ExecuteNonQuery(sqlString, strFoldr, id);
+			SQLiteConnector.Instance.ExecuteNonQuery(sqlString, strFolder, id);
 			SQLiteConnector.Disconnect();
 		}
 

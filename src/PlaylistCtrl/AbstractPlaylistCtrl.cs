@@ -1,5 +1,5 @@
 /*
- * Base for playlist writers: each subclass supplies a file name through getFilenName and writes
+ * Base for playlist writers: each subclass supplies a file name through getFileName and writes
  * the list in createPlaylist. getPlayListFilePath puts that file in the executable's directory, so
  * every run replaces the same playlist.
  */
@@ -10,7 +10,7 @@ namespace Synovik.PlaylistCtrl
 {
 	public abstract class AbstractPlaylistCtrl
 	{
-		protected abstract string getFilenName();
+		protected abstract string getFileName();
 
 		/*!
 		 * @brief	プレイリスト作成
@@ -27,7 +27,7 @@ namespace Synovik.PlaylistCtrl
 			Assembly app = Assembly.GetEntryAssembly();
 			string binPath = app.Location;
 			string dirPath = Path.GetDirectoryName(binPath);
-			return Path.Combine(dirPath, getFilenName());
+			return Path.Combine(dirPath, getFileName());
 		}
 	}
 }

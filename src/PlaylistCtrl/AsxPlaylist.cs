@@ -74,7 +74,7 @@ namespace Synovik.PlaylistCtrl
 			return fullpath;
 		}
 
-		protected override string getFilenName()
+		protected override string getFileName()
 		{
 			return PLAYLIST_FILENAME;
 		}

@@ -104,7 +104,7 @@ namespace Synovik.PlaylistCtrl
 			return fullpath;
 		}
 
-		protected override string getFilenName()
+		protected override string getFileName()
 		{
 			return PLAYLIST_FILENAME;
 		}
