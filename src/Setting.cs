@@ -1,6 +1,6 @@
 /*
  * Keeps the preferred player number in the static Player property and stores it as one player
- * element in an XML file beside the executable. load reads that file into Player, or sets 0 when
+ * element in an XML file beside the executable. load reads that file into Player, or sets GOM when
  * the file is absent, and save writes Player back; both find the file through getAppPath.
  */
 using System;
@@ -9,6 +9,7 @@ using System.Reflection;
 using System.Text;
 using System.Windows.Forms;
 using System.Xml;
+using Synovik.PlaylistCtrl;
 
 namespace Synovik
 {
@@ -56,7 +57,7 @@ namespace Synovik
 			if (File.Exists(path_name) == false)
 			{
 				// ファイルがなければデフォルトで値を生成
-				Player = 0;//GOM
+				Player = (int)PlaylistFramework.PlaylistType.GOM;
 			}
 			else
 			{

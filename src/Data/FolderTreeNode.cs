@@ -1,6 +1,6 @@
 /*
  * Tree node for one folder record: it carries a FolderTableData and copies its Name into the node
- * text, with image 0 for both the normal and the selected state.
+ * text, with the closed-folder image for both the normal and the selected state.
  */
 using System.Windows.Forms;
 
@@ -25,8 +25,8 @@ namespace Synovik.Data
 			{ 
 				m_FolderTableData = value;
 				this.Text = m_FolderTableData.Name;
-				this.ImageIndex = 0;
-				this.SelectedImageIndex = 0;
+				this.ImageIndex = (int)Image.CLOSE;
+				this.SelectedImageIndex = (int)Image.CLOSE;
 			}
 		}
 
@@ -37,8 +37,8 @@ namespace Synovik.Data
 			{
 				FolderData.Name = value;
 				this.Text = m_FolderTableData.Name;
-				this.ImageIndex = 0;
-				this.SelectedImageIndex = 0;
+				this.ImageIndex = (int)Image.CLOSE;
+				this.SelectedImageIndex = (int)Image.CLOSE;
 			}
 		}
 
@@ -52,7 +52,7 @@ namespace Synovik.Data
 			// children are loaded; its FolderData keeps ID -1.
 			FolderTreeNode DummyNode = new FolderTreeNode();
 			DummyNode.Text = "...";
-			this.Nodes.Add((TreeNode)DummyNode);
+			this.Nodes.Add(DummyNode);
 		}
 	}
 }
