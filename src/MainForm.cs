@@ -115,11 +115,11 @@ namespace Synovik
 
             foreach (string file in files)
             {
-                FilterListData fly = new FilterListData();
-                fly.FilterID = data.ID;
-                fly.FilePath = file;
+                FilterListData listData = new FilterListData();
+                listData.FilterID = data.ID;
+                listData.FilePath = file;
 
-                AllFiles.Add(fly);
+                AllFiles.Add(listData);
             }
 
             setFilterListItem();
@@ -373,10 +373,10 @@ namespace Synovik
                     return;
                 }
 
-                string alsname = createPlayList(lstFile.ToArray());
-                if (alsname != null)
+                string playlistPath = createPlayList(lstFile.ToArray());
+                if (playlistPath != null)
                 {
-                    playMovie(alsname);
+                    playMovie(playlistPath);
                 }
             }
         }
@@ -400,10 +400,10 @@ namespace Synovik
                 files[lp] = data.FilePath;
             }
 
-            string alsname = createPlayList(files);
-            if (alsname != null)
+            string playlistPath = createPlayList(files);
+            if (playlistPath != null)
             {
-                playMovie(alsname);
+                playMovie(playlistPath);
             }
         }
 
@@ -421,26 +421,26 @@ namespace Synovik
         // 
         private string[] getFileList(FilterTableData data)
         {
-            string[] iRet = null;
+            string[] files = null;
 
             try
             {
                 if (data.Filter.Length == 0)
                 {
-                    iRet = Directory.GetFiles(data.Folder, "*", SearchOption.AllDirectories);
+                    files = Directory.GetFiles(data.Folder, "*", SearchOption.AllDirectories);
                 }
                 else
                 {
-                    iRet = Directory.GetFiles(data.Folder, data.Filter, SearchOption.AllDirectories);
+                    files = Directory.GetFiles(data.Folder, data.Filter, SearchOption.AllDirectories);
                 }
             }
             catch (Exception ex) when (ex is IOException || ex is UnauthorizedAccessException)
             {
                 // フォルダが無い・読めないときは空の一覧
                 MessageBox.Show(ex.Message, "ファイル一覧取得", MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                iRet = new string[0];
+                files = new string[0];
             }
-            return iRet;
+            return files;
         }
 
 
