@@ -20,7 +20,7 @@ namespace Synovik
             this.treeViewMain = new System.Windows.Forms.TreeView();
             this.contextMenuStripTree = new System.Windows.Forms.ContextMenuStrip(this.components);
             this.contextTree_Play = new System.Windows.Forms.ToolStripMenuItem();
-            this.追加AToolStripMenuItem = new System.Windows.Forms.ToolStripSeparator();
+            this.toolStripSeparator4 = new System.Windows.Forms.ToolStripSeparator();
             this.contextTree_Rename = new System.Windows.Forms.ToolStripMenuItem();
             this.contextTree_Delete = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripSeparator3 = new System.Windows.Forms.ToolStripSeparator();
@@ -71,7 +71,7 @@ namespace Synovik
             // 
             this.contextMenuStripTree.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.contextTree_Play,
-            this.追加AToolStripMenuItem,
+            this.toolStripSeparator4,
             this.contextTree_Add,
             this.contextTree_Rename,
             this.contextTree_Delete,
@@ -87,10 +87,10 @@ namespace Synovik
             this.contextTree_Play.Text = "再生(&P)";
             this.contextTree_Play.Click += new System.EventHandler(this.contextTree_Play_Click);
             // 
-            // 追加AToolStripMenuItem
+            // toolStripSeparator4
             // 
-            this.追加AToolStripMenuItem.Name = "追加AToolStripMenuItem";
-            this.追加AToolStripMenuItem.Size = new System.Drawing.Size(163, 6);
+            this.toolStripSeparator4.Name = "toolStripSeparator4";
+            this.toolStripSeparator4.Size = new System.Drawing.Size(163, 6);
             // 
             // contextTree_Rename
             // 
@@ -320,7 +320,7 @@ namespace Synovik
         private System.Windows.Forms.TextBox textFilter;
         private System.Windows.Forms.Label label1;
         private System.Windows.Forms.Button buttonFilterClear;
-        private System.Windows.Forms.ToolStripSeparator 追加AToolStripMenuItem;
+        private System.Windows.Forms.ToolStripSeparator toolStripSeparator4;
         private System.Windows.Forms.ToolStripMenuItem プレーヤーPToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem menuMainPlayer_GOM;
         private System.Windows.Forms.ToolStripMenuItem menuMainPlayer_VLC;
